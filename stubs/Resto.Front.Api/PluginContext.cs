@@ -14,13 +14,26 @@ namespace Resto.Front.Api
 
 	public class TerminalLog
 	{
-		public void Error(string message, Exception exception) => Console.WriteLine($"ERROR {message}{Environment.NewLine}{exception}");
+		public void Error(string message, Exception exception)
+		{
+			Error(message);
+			Console.WriteLine(exception);
+		}
 
-		public void Error(string message) => Console.WriteLine($"ERROR {message}");
+		public void Error(string message)
+		{
+			Console.WriteLine($"ERROR {message}");
+		}
 
-		public void Info(string message) => Console.WriteLine($"INFO {message}");
+		public void Info(string message)
+		{
+			Console.WriteLine($"INFO {message}");
+		}
 
-		public void Warn(string message) => Console.WriteLine($"WARN {message}");
+		public void Warn(string message)
+		{
+			Console.WriteLine($"WARN {message}");
+		}
 	}
 }
 
