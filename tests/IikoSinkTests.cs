@@ -34,11 +34,11 @@ namespace Plugin.Extension.Tests
 			logger.Verbose("v");
 			logger.Debug("d");
 			logger.Warning(_error, "w");
-			logger.Fatal("f");
+			logger.Fatal(_error, "f");
 			logger.Information("{N}", 1.5);
 			logger.Error(_error, "e");
 			logger.Error("e2");
-			Assert.Equal(Lines("WARN v", "WARN d", "WARN w", "WARN f", "INFO 1,5", "ERROR e", _error, "ERROR e2"), _log.ToString());
+			Assert.Equal(Lines("WARN v", "WARN d", "WARN w", "ERROR f", _error, "INFO 1,5", "ERROR e", _error, "ERROR e2"), _log.ToString());
 		}
 
 		[Fact]
